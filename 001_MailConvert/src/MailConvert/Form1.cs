@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+
+namespace MailConvert
+{
+	public partial class Form1 : Form
+	{
+		public Form1()
+		{
+			InitializeComponent();
+		}
+
+		void OnProgress(int CurrentFile, int TotalFiles, ref bool Cancel)
+		{
+			lbProgress.Text = CurrentFile.ToString() + "/" + TotalFiles.ToString();
+			// Maximum is set before Value, because a Value above Maximum throws.
+			progressBar.Maximum = TotalFiles;
+			progressBar.Value = CurrentFile;
+		}
+	}
+}
