@@ -233,5 +233,6 @@ namespace MailConverter
         [global::System.Runtime.InteropServices.DispId(206)]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetKY([global::System.Runtime.InteropServices.In] int KY);
+        public virtual extern event global::MailConverter.IMailConverterXEvents_OnProgressEventHandler OnProgress;
     }
 }
