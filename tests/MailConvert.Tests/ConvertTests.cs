@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -13,6 +15,21 @@ namespace MailConvert.Tests
 		static string NewFolder() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
 
 		static MailConverter.MailConverterX CreateConverter() => (MailConverter.MailConverterX)Microsoft.VisualBasic.Interaction.CreateObject("MailConverter.MailConverterX");
+
+		[Fact]
+		public void ConvertButtonWritesAPdfForEachFileAndShowsTheLastProgress()
+		{
+			var dest = NewFolder();
+			using (var form = new Form1())
+			{
+				form.Show();
+				form.Controls["edSource"].Text = Samples;
+				form.Controls["edDest"].Text = dest;
+				((Button)form.Controls["btnConvert"]).PerformClick();
+				Assert.Equal(Directory.GetFiles(Samples).Select(f => Path.GetFileNameWithoutExtension(f) + ".pdf").OrderBy(f => f), Directory.GetFiles(dest).Select(Path.GetFileName).OrderBy(f => f));
+				Assert.Equal("3/3", form.Controls.Find("lbProgress", true)[0].Text);
+			}
+		}
 
 		[Fact]
 		public void CancelSetByAHandlerStopsTheBatch()
