@@ -47,8 +47,8 @@ namespace MailConvert.Tests
 			var converter = CreateConverter();
 			int removedCalls = 0, keptCalls = 0;
 			MailConverter.IMailConverterXEvents_OnProgressEventHandler removed = (int current, int total, ref bool cancel) => removedCalls++;
-			converter.OnProgress += removed;
 			converter.OnProgress += (int current, int total, ref bool cancel) => keptCalls++;
+			converter.OnProgress += removed;
 			converter.OnProgress -= removed;
 			converter.Convert(Samples, NewFolder(), "-c pdf");
 			Assert.Equal(0, removedCalls);
