@@ -32,7 +32,6 @@ namespace MailConverter
             if (m_OnProgressDelegate != null)
             {
                 m_OnProgressDelegate.Invoke(currentFile, totalFiles, ref cancel);
-                return;
             }
         }
         internal IMailConverterXEvents_SinkHelper()
@@ -55,7 +54,6 @@ namespace MailConverter
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             global::System.Guid eventsGuid;
             byte[] guidBytes = new byte[16];
             guidBytes[0] = 218;
@@ -77,12 +75,10 @@ namespace MailConverter
             eventsGuid = new System.Guid(guidBytes);
             // This looks up the connection point for the event interface named by the bytes above.
             // Advise and Unadvise go through it.
-            m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            m_ConnectionPoint = connectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out m_ConnectionPoint);
             // This starts a new list each time. That is needed because removing the last handler
             // sets the list to null.
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
-            return;
         }
         /// <summary>
         /// Both accessors lock on this instance, so add and remove calls from different threads
@@ -93,7 +89,6 @@ namespace MailConverter
             add
             {
                 global::MailConverter.IMailConverterXEvents_SinkHelper sinkHelper;
-                int cookie;
                 bool lockTaken = default;
                 try
                 {
@@ -105,9 +100,7 @@ namespace MailConverter
                     // Each handler gets its own sink and its own Advise cookie. Adding the same
                     // delegate twice creates two sinks.
                     sinkHelper = new global::MailConverter.IMailConverterXEvents_SinkHelper();
-                    cookie = 0;
-                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                    sinkHelper.m_dwCookie = cookie;
+                    m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                     sinkHelper.m_OnProgressDelegate = value;
                     m_aEventSinkHelpers.Add(sinkHelper);
                 }
@@ -182,13 +175,11 @@ namespace MailConverter
         public IMailConverterXEvents_EventProvider(object connectionPointContainer)
         {
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer;
-            return;
         }
         public void Dispose()
         {
             Finalize();
             global::System.GC.SuppressFinalize(this);
-            return;
         }
     }
     /// <summary>
